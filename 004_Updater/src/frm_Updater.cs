@@ -113,6 +113,12 @@ namespace Updater
 			// Required for Windows Form Designer support
 			//
             this.InitializeComponent();
+            // Mono grows the anchored panels of the tab pages before scaling them, which pushes
+            // the buttons out of sight: there the form keeps its designed size.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                this.AutoScale = false;
+            }
             if (_useFancy == true)
             {
                 FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
