@@ -26,18 +26,28 @@ namespace Tests
 			return _text;
 		}
 
-		[Fact]
-		public void GeneratedCSharpOfMDetailIsTheMDetailOfDomainCs()
+		private static string Body(string _code)
 		{
-			string _domain = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Domain.cs"));
-			int _start = _domain.IndexOf("public class MDetail:");
-			string _expected = Code(_domain.Substring(0, _domain.IndexOf("/// <summary>"))) + Code(_domain.Substring(_start, _domain.IndexOf("public class MIdentity:") - _start));
-			BaseTable _detail = DatabaseFixture.Connect().Tables["MDETAIL"];
+			return _code.Substring(_code.IndexOf('{') + 1, _code.LastIndexOf('}') - _code.IndexOf('{') - 1);
+		}
 
-			string _class = Code(Generate(new ObjectWrapperClassCodeGenerator(_detail, "Ralnofen.Domain", "MDetail")));
-			string _collection = Code(Generate(new ObjectWrapperCollectionClassCodeGenerator(_detail, "Ralnofen.Domain", "MDetailCollection")));
+		[Fact]
+		public void GeneratedCSharpOfThePurchasingTablesIsDomainCs()
+		{
+			string _expected = Code(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Domain.cs")));
+			string _actual = string.Empty;
+			foreach (BaseTable _table in DatabaseFixture.Connect().Tables)
+			{
+				string _class = Code(Generate(new ObjectWrapperClassCodeGenerator(_table, "Ralnofen.Domain", DBOConfiguration.Instance.GetDomainMapDomainName(_table))));
+				string _collection = Code(Generate(new ObjectWrapperCollectionClassCodeGenerator(_table, "Ralnofen.Domain", DBOConfiguration.Instance.GetDomainMapCollectionName(_table))));
+				if (_actual.Length == 0)
+				{
+					_actual = _class.Substring(0, _class.IndexOf('{') + 1);
+				}
+				_actual += Body(_class) + Body(_collection);
+			}
 
-			Assert.Equal(_expected, _class.Substring(0, _class.Length - 1) + _collection.Substring(_collection.IndexOf('{') + 1, _collection.Length - _collection.IndexOf('{') - 2));
+			Assert.Equal(_expected, _actual + "}");
 		}
 	}
 }

@@ -76,16 +76,21 @@ Namespace %NameSpace%
 		}
 
 		/// <summary>
-		/// The C# keyword of the type, else its name.
+		/// The C# keyword of the type, else its name, in full outside the System namespace.
 		/// </summary>
 		protected static string CSharpType(Type _type)
 		{
-			return _CSharpTypes.Contains(_type) ? (string)_CSharpTypes[_type] : _type.FullName;
+			return _CSharpTypes.Contains(_type) ? (string)_CSharpTypes[_type] : TypeName(_type);
 		}
 
 		protected static string VBType(Type _type)
 		{
-			return _VBTypes.Contains(_type) ? (string)_VBTypes[_type] : _type.FullName;
+			return _VBTypes.Contains(_type) ? (string)_VBTypes[_type] : TypeName(_type);
+		}
+
+		private static string TypeName(Type _type)
+		{
+			return _type.Namespace == "System" ? _type.Name : _type.FullName;
 		}
 
 		protected abstract string GetCSharpClass();
