@@ -1090,6 +1090,8 @@ namespace Updater
 
         private void NextStep(int _step)
         {
+            // Mono fails when the page that holds the focus is removed and leaves no page behind
+            tc_Main.Focus();
             //hide all the form
             if (_step == 0)
             {
