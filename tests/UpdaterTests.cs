@@ -33,6 +33,7 @@ namespace Tests
 			try
 			{
 				_form.Show();
+				Assert.True(((Control)Field(_form, "pnl_Content")).Right <= ((Control)Field(_form, "tb_Connection")).Width);
 				((ComboBox)Field(_form, "cmb_Language")).SelectedIndex = 0;
 				((ComboBox)Field(_form, "cmb_Provider")).SelectedIndex = 1;
 				((TextBox)Field(_form, "txt_Server")).Text = DatabaseFixture.Server;

@@ -73,7 +73,7 @@ namespace Ralnofen.DBOGenerator
 				foreach (TableRelation _tableRelation in DBOConfiguration.Instance.TableRelations)
 				{
 					BaseTable _baseTable = _Tables[_tableRelation.TableName];
-					Type _type = GetType().Assembly.GetType(GetType().Namespace + "." + _tableRelation.RelationType + "Relation", true);
+					Type _type = typeof(BaseRelation).Assembly.GetType(typeof(BaseRelation).Namespace + "." + _tableRelation.RelationType + "Relation", true);
 					_baseTable.Relations.Add(Activator.CreateInstance(_type, new object[] { this, _baseTable, _tableRelation }));
 				}
 			}
