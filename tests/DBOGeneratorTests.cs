@@ -33,12 +33,23 @@ namespace Tests
 		}
 
 		[Fact]
-		public void WrongPasswordGivesMyExceptionThatSaysWhy()
+		public void ConnectingOrReadingFailureGivesMyExceptionThatSaysWhy()
 		{
 			MyException _exception = Assert.Throws<MyException>(() =>
 				new DBOGenerator(ProviderType.MySQL, DatabaseFixture.Server, DatabaseFixture.Database, DatabaseFixture.User, "wrong"));
-
 			Assert.Contains("Access denied", _exception.Message);
+
+			TableRelation _unknown = new TableRelation("Unknown", "MMASTER", new string[] { "PrimaryKey" }, "MDETAIL", new string[] { "MasterKey" });
+			DBOConfiguration.Instance.TableRelations.Add(_unknown);
+			try
+			{
+				_exception = Assert.Throws<MyException>(() => DatabaseFixture.Connect());
+				Assert.Contains("Cannot read the tables", _exception.Message);
+			}
+			finally
+			{
+				DBOConfiguration.Instance.TableRelations.Remove(_unknown);
+			}
 		}
 
 		[Fact]

@@ -58,6 +58,7 @@ namespace Tests
 				Assert.Contains("public MDetailCollection MDetail_MasterDetail", File.ReadAllText(Path.Combine(_path, "MMaster.cs")));
 				Assert.False(File.Exists(Path.Combine(_path, "MItem.cs")));
 				Assert.Equal(4, DBOConfiguration.Instance.DomainMapList.Count);
+				Assert.Contains("<TableRelation Type=\"LookUp\"", File.ReadAllText(_configuration));
 			}
 			finally
 			{
