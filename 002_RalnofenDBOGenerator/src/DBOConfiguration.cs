@@ -98,26 +98,14 @@ namespace Ralnofen.DBOGenerator
 
 		public string GetDomainMapDomainName(BaseTable _baseTable)
 		{
-			DomainMap _map = GetDomainMap(_baseTable.TableName);
+			DomainMap _map = _DomainMapList.GetDomainMap(_baseTable.TableName);
 			return _map == null ? _baseTable.TableName : _map.DomainName;
 		}
 
 		public string GetDomainMapCollectionName(BaseTable _baseTable)
 		{
-			DomainMap _map = GetDomainMap(_baseTable.TableName);
+			DomainMap _map = _DomainMapList.GetDomainMap(_baseTable.TableName);
 			return _map == null ? GetDomainMapDomainName(_baseTable) + "Collection" : _map.CollectionDomainName;
-		}
-
-		private DomainMap GetDomainMap(string _tableName)
-		{
-			foreach (DomainMap _map in _DomainMapList)
-			{
-				if (string.Compare(_map.TableName, _tableName, true) == 0)
-				{
-					return _map;
-				}
-			}
-			return null;
 		}
 
 		/// <summary>

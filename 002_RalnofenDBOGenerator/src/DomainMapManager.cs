@@ -18,7 +18,7 @@ namespace Ralnofen.DBOGenerator
 			_newDomainMapList = new DomainMapList();
 			foreach (BaseTable _baseTable in _dBOGenerator.Tables)
 			{
-				if (!IsMapped(_oldDomainMapList, _baseTable.TableName))
+				if (_oldDomainMapList.GetDomainMap(_baseTable.TableName) == null)
 				{
 					DomainMap _map = new DomainMap(_baseTable.TableName, DBOConfiguration.Instance.GetDomainMapDomainName(_baseTable),
 						DBOConfiguration.Instance.GetDomainMapCollectionName(_baseTable));
@@ -27,18 +27,6 @@ namespace Ralnofen.DBOGenerator
 				}
 			}
 			return _newDomains;
-		}
-
-		private static bool IsMapped(DomainMapList _domainMapList, string _tableName)
-		{
-			foreach (DomainMap _map in _domainMapList)
-			{
-				if (string.Compare(_map.TableName, _tableName, true) == 0)
-				{
-					return true;
-				}
-			}
-			return false;
 		}
 
 		/// <summary>
