@@ -40,6 +40,7 @@ namespace Tests
 				((TextBox)Field(_form, "txt_Database")).Text = DatabaseFixture.Database;
 				((TextBox)Field(_form, "txt_Username")).Text = DatabaseFixture.User;
 				((TextBox)Field(_form, "txt_Password")).Text = DatabaseFixture.Password;
+				((Button)Field(_form, "btn_Connect")).Focus();
 				Click(_form, "btn_Connect_Click");
 				TabControl _tabs = (TabControl)Field(_form, "tc_Main");
 				Assert.Equal("Make Table Definition", _tabs.TabPages[0].Text);
