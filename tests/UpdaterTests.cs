@@ -21,6 +21,25 @@ namespace Tests
 			typeof(frm_Updater).GetMethod(_handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { null, EventArgs.Empty });
 		}
 
+		// Clicks while the handler shows a message box, and closes the box.
+		private static void ClickPastMessage(frm_Updater _form, string _handler)
+		{
+			Timer _closer = new Timer();
+			_closer.Interval = 200;
+			_closer.Tick += delegate
+			{
+				Form _open = Application.OpenForms[Application.OpenForms.Count - 1];
+				if (_open != _form)
+				{
+					_closer.Stop();
+					_open.Close();
+				}
+			};
+			_closer.Start();
+			Click(_form, _handler);
+			_closer.Dispose();
+		}
+
 		[Fact]
 		public void WizardGoesFromConnectToGenerateFiles()
 		{
@@ -48,7 +67,15 @@ namespace Tests
 
 				Click(_form, "button2_Click_1");
 				((TextBox)Field(_form, "txt_Path")).Text = _path;
+				ClickPastMessage(_form, "btn_Save_Click");
+				Assert.Equal("Domain Map", _tabs.TabPages[0].Text);
+				// a mapped table that the database no longer holds
+				DBOConfiguration.Instance.DomainMapList.Add(new DomainMap("MGONE", "MGone", "MGoneCollection"));
 				Click(_form, "button1_Click");
+				((TextBox)Field(_form, "txt_Path")).Text = _path + "-missing";
+				ClickPastMessage(_form, "btn_Save_Click");
+				Assert.Equal("Domain Map", _tabs.TabPages[0].Text);
+				((TextBox)Field(_form, "txt_Path")).Text = _path;
 				Click(_form, "btn_Save_Click");
 				((TextBox)Field(_form, "txt_NameSpace")).Text = "Ralnofen.Domain";
 				Click(_form, "btn_GenerateFiles_Click");

@@ -1172,6 +1172,10 @@ namespace Updater
             foreach (DomainMap map in _DomainMapList)
             {
                 BaseTable _baseTable = _DBOGenerator.Tables[map.TableName];
+                if (_baseTable == null)
+                {
+                    continue;
+                }
                 DataRow _row = _table.NewRow();
                 _row["Table_Name"] = map.TableName;
                 _row["Generate_Domain"] = !DomainMapManager.IsDomainExist(_path, _NewDomainList, map);
@@ -1269,6 +1273,11 @@ namespace Updater
 
         private void btn_Save_Click(object sender, System.EventArgs e)
         {
+            if (dg_Left.DataSource == null || !Directory.Exists(txt_Path.Text))
+            {
+                MessageBox.Show("Please select a valid path and compare first");
+                return;
+            }
             WriteNewDomainMap();
             NextStep(3);
         }
