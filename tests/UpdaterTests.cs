@@ -65,13 +65,13 @@ namespace Tests
 				Assert.Equal("Make Table Definition", _tabs.TabPages[0].Text);
 				Assert.Equal("Online", ((Label)Field(_form, "lb_OnOff")).Text);
 
-				Click(_form, "button2_Click_1");
+				Click(_form, "btn_Continue_Click");
 				((TextBox)Field(_form, "txt_Path")).Text = _path;
 				ClickPastMessage(_form, "btn_Save_Click");
 				Assert.Equal("Domain Map", _tabs.TabPages[0].Text);
 				// a mapped table that the database no longer holds
 				DBOConfiguration.Instance.DomainMapList.Add(new DomainMap("MGONE", "MGone", "MGoneCollection"));
-				Click(_form, "button1_Click");
+				Click(_form, "btn_Compare_Click");
 				((TextBox)Field(_form, "txt_Path")).Text = _path + "-missing";
 				ClickPastMessage(_form, "btn_Save_Click");
 				Assert.Equal("Domain Map", _tabs.TabPages[0].Text);

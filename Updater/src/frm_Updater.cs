@@ -58,7 +58,7 @@ namespace Updater
         private System.Windows.Forms.Label lb_Server;
         private System.Windows.Forms.Panel pnl_Content;
         private System.Windows.Forms.Button btn_Browse;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btn_Compare;
         private System.Windows.Forms.Button btn_Save;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel pnl_Bottom;
@@ -101,7 +101,7 @@ namespace Updater
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label lb_OnOff;
         private System.Windows.Forms.Button btn_OnOff;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btn_Continue;
 
         #endregion
 
@@ -180,7 +180,7 @@ namespace Updater
             this.lb_Database = new System.Windows.Forms.Label();
             this.lb_Server = new System.Windows.Forms.Label();
             this.tb_TableDefinition = new System.Windows.Forms.TabPage();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btn_Continue = new System.Windows.Forms.Button();
             this.btn_OnOff = new System.Windows.Forms.Button();
             this.lb_OnOff = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
@@ -210,7 +210,7 @@ namespace Updater
             this.label5 = new System.Windows.Forms.Label();
             this.btn_Save = new System.Windows.Forms.Button();
             this.pnl_Top = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btn_Compare = new System.Windows.Forms.Button();
             this.btn_Browse = new System.Windows.Forms.Button();
             this.txt_Path = new System.Windows.Forms.TextBox();
             this.lb_Path = new System.Windows.Forms.Label();
@@ -470,7 +470,7 @@ namespace Updater
             // 
             // tb_TableDefinition
             // 
-            this.tb_TableDefinition.Controls.Add(this.button2);
+            this.tb_TableDefinition.Controls.Add(this.btn_Continue);
             this.tb_TableDefinition.Controls.Add(this.btn_OnOff);
             this.tb_TableDefinition.Controls.Add(this.lb_OnOff);
             this.tb_TableDefinition.Controls.Add(this.label12);
@@ -482,14 +482,14 @@ namespace Updater
             this.tb_TableDefinition.TabIndex = 3;
             this.tb_TableDefinition.Text = "Make Table Definition";
             // 
-            // button2
+            // btn_Continue
             // 
-            this.button2.Location = new System.Drawing.Point(208, 264);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(192, 24);
-            this.button2.TabIndex = 5;
-            this.button2.Text = "Continue Without Changing ";
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.btn_Continue.Location = new System.Drawing.Point(208, 264);
+            this.btn_Continue.Name = "btn_Continue";
+            this.btn_Continue.Size = new System.Drawing.Size(192, 24);
+            this.btn_Continue.TabIndex = 5;
+            this.btn_Continue.Text = "Continue Without Changing ";
+            this.btn_Continue.Click += new System.EventHandler(this.btn_Continue_Click);
             // 
             // btn_OnOff
             // 
@@ -785,7 +785,7 @@ namespace Updater
             // 
             // pnl_Top
             // 
-            this.pnl_Top.Controls.Add(this.button1);
+            this.pnl_Top.Controls.Add(this.btn_Compare);
             this.pnl_Top.Controls.Add(this.btn_Browse);
             this.pnl_Top.Controls.Add(this.txt_Path);
             this.pnl_Top.Controls.Add(this.lb_Path);
@@ -795,15 +795,15 @@ namespace Updater
             this.pnl_Top.Size = new System.Drawing.Size(656, 32);
             this.pnl_Top.TabIndex = 2;
             // 
-            // button1
+            // btn_Compare
             // 
-            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-            this.button1.Location = new System.Drawing.Point(568, 8);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(80, 24);
-            this.button1.TabIndex = 36;
-            this.button1.Text = "Compare";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btn_Compare.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.btn_Compare.Location = new System.Drawing.Point(568, 8);
+            this.btn_Compare.Name = "btn_Compare";
+            this.btn_Compare.Size = new System.Drawing.Size(80, 24);
+            this.btn_Compare.TabIndex = 36;
+            this.btn_Compare.Text = "Compare";
+            this.btn_Compare.Click += new System.EventHandler(this.btn_Compare_Click);
             // 
             // btn_Browse
             // 
@@ -813,7 +813,7 @@ namespace Updater
             this.btn_Browse.Size = new System.Drawing.Size(32, 24);
             this.btn_Browse.TabIndex = 35;
             this.btn_Browse.Text = "...";
-            this.btn_Browse.Click += new System.EventHandler(this.button2_Click);
+            this.btn_Browse.Click += new System.EventHandler(this.btn_Browse_Click);
             // 
             // txt_Path
             // 
@@ -1253,7 +1253,7 @@ namespace Updater
         }
 
 
-        private void button2_Click(object sender, System.EventArgs e)
+        private void btn_Browse_Click(object sender, System.EventArgs e)
         {
             DialogResult _result = fld_Browse.ShowDialog();
 
@@ -1266,7 +1266,7 @@ namespace Updater
             txt_Path.Text = fld_Browse.SelectedPath;
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btn_Compare_Click(object sender, System.EventArgs e)
         {
             LoadDomain();
         }
@@ -1537,7 +1537,7 @@ namespace Updater
 
         #endregion
 
-        private void button2_Click_1(object sender, System.EventArgs e)
+        private void btn_Continue_Click(object sender, System.EventArgs e)
         {
             NextStep(2);
         }
