@@ -1368,37 +1368,37 @@ namespace Updater
             }
         }
 
-        private void GenerateDomain(BaseTable _baseTable, string _className, string _fullFilename1)
+        private void GenerateDomain(BaseTable _baseTable, string _className, string _fileFullName)
         {
             ObjectWrapperClassCodeGenerator _codeGenerator = new ObjectWrapperClassCodeGenerator(_baseTable, _NameSpace, _className);
             if (cmb_Language.SelectedIndex == 0)
             {
-                _codeGenerator.WriteCSharpFile(_fullFilename1);
+                _codeGenerator.WriteCSharpFile(_fileFullName);
             }
             else if (cmb_Language.SelectedIndex == 1)
             {
-                _codeGenerator.WriteVBFile(_fullFilename1);
+                _codeGenerator.WriteVBFile(_fileFullName);
             }
             else
             {
-                _codeGenerator.WriteCSharpFile(_fullFilename1);
+                _codeGenerator.WriteCSharpFile(_fileFullName);
             }
         }
 
-        private void GenerateDomainCollection(BaseTable _baseTable, string _className, string _fullFilename1)
+        private void GenerateDomainCollection(BaseTable _baseTable, string _className, string _fileFullName)
         {
             ObjectWrapperCollectionClassCodeGenerator _codeGenerator = new ObjectWrapperCollectionClassCodeGenerator(_baseTable, _NameSpace, _className);
             if (cmb_Language.SelectedIndex == 0)
             {
-                _codeGenerator.WriteCSharpFile(_fullFilename1);
+                _codeGenerator.WriteCSharpFile(_fileFullName);
             }
             else if (cmb_Language.SelectedIndex == 1)
             {
-                _codeGenerator.WriteVBFile(_fullFilename1);
+                _codeGenerator.WriteVBFile(_fileFullName);
             }
             else
             {
-                _codeGenerator.WriteCSharpFile(_fullFilename1);
+                _codeGenerator.WriteCSharpFile(_fileFullName);
             }
         }
 
@@ -1454,14 +1454,14 @@ namespace Updater
             if (_useFancy)
             {
                 Region _region = _roundRectangleLine.Region;
-                Region _regionContorl = _roundRectangle.Region;
+                Region _regionControl = _roundRectangle.Region;
 
                 e.Graphics.SetClip(_region, CombineMode.Replace);
                 Brush _whiteBrush = new SolidBrush(Color.FromArgb(255, 255, 225));
                 Brush _blackBrush = new SolidBrush(Color.FromArgb(0, 0, 0));
                 e.Graphics.FillRectangle(_blackBrush, 0, 0, base.ClientRectangle.Width, base.ClientRectangle.Height);
 
-                e.Graphics.SetClip(_regionContorl, CombineMode.Replace);
+                e.Graphics.SetClip(_regionControl, CombineMode.Replace);
                 e.Graphics.FillRectangle(_whiteBrush, 0, 0, base.ClientRectangle.Width, base.ClientRectangle.Height);
 
                 _whiteBrush.Dispose();
