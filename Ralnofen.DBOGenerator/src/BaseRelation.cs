@@ -46,11 +46,11 @@ namespace Ralnofen.DBOGenerator
 
 		public abstract string InformationString();
 
-		public virtual DataTable GetChildTable(BaseObjectWrapper _NewObject)
+		public virtual DataTable GetChildTable(BaseObjectWrapper _owner)
 		{
 			ArrayList _values = new ArrayList();
 			string _sql = string.Format("SELECT * FROM {0} WHERE {1}",
-				_DBOGenerator.Connection.QuoteName(_TableRelation.RelatedTableName), GetFilter(_NewObject.Row, _values));
+				_DBOGenerator.Connection.QuoteName(_TableRelation.RelatedTableName), GetFilter(_owner.Row, _values));
 			return _DBOGenerator.Connection.ExecuteDataset(_sql, _values).Tables[0];
 		}
 

@@ -11,21 +11,17 @@ namespace Ralnofen.DBOGenerator
 
         public override string InformationString()
         {
-            return string.Format("Relation : SomeSelect");
+            return "Relation : SomeSelect";
         }
 
-        public override DataTable GetChildTable(BaseObjectWrapper _NewObject)
+        public override DataTable GetChildTable(BaseObjectWrapper _owner)
         {
-            string TmpStr = base.GetForeignKeyFilter(_NewObject.Row);
-
             // The detail table is always MDETAIL; only the WHERE filter changes with the parent
             // row.
-            string SqlStr = string.Format("SELECT * FROM MDETAIL WHERE {0}", TmpStr);
-
-            DataSet TmpDataset = _DBOGenerator.Connection.ExecuteDataset(SqlStr);
+            string SqlStr = string.Format("SELECT * FROM MDETAIL WHERE {0}", base.GetForeignKeyFilter(_owner.Row));
 
             // A single SELECT fills one table, so Tables[0] holds every matching child row.
-            return TmpDataset.Tables[0];
+            return _DBOGenerator.Connection.ExecuteDataset(SqlStr).Tables[0];
         }
     }
 }
